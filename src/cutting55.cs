@@ -1,0 +1,57 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Stitching counterpart for cutting5: needs 114 crosses before finishing.
+/// </summary>
+public class cutting55 : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		
+	}
+
+	IEnumerator OnTriggerEnter (Collider col){   
+		if(gameObject.transform.name == "stiching_machine"){
+			Debug.Log("chal rha hai"); 
+			if(col.gameObject.transform.tag == "cross"){
+				// Turning off the collider stops the same cross from being counted twice.
+				col.gameObject.GetComponent<BoxCollider>().enabled = false;
+				Debug.Log("dot" + GameManager.Instance.fentelor);
+				col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+
+				if( col.gameObject.GetComponent<SpriteRenderer>().enabled == true){
+				GameManager.Instance.fentelor += 1;
+				Debug.Log("cross" + GameManager.Instance.fentelor);
+				}				
+			}							
+		}
+        
+
+
+		// 114 equals the number of red targets that cutting5 enables.
+		if(GameManager.Instance.fentelor >= 114){		
+
+		GameObject.Find("stiching_machine").GetComponent<Animator>().enabled = false;
+		GameObject.Find("stiching_machine").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("stichsound").GetComponent<AudioSource>().Stop();
+		GameObject.Find("comp").GetComponent<ParticleSystem>().Play();
+		GameObject.Find("stars").GetComponent<AudioSource>().Play();
+
+		iTween.MoveTo (GameObject.Find ("stiching_machine"), iTween.Hash
+			("x",1.23f,"y", 4.74f, "easetype", iTween.EaseType.linear,"time",1.0f,"islocal",true)); 
+
+		// Lets the 1-second machine move finish before the next button arrives.
+		yield return new WaitForSeconds(1.5f);	
+
+		iTween.MoveTo (GameObject.Find ("nextbutton"), iTween.Hash
+				("y",-2.4f, "easetype", iTween.EaseType.linear,"time",1.0f,"islocal",true)); 	
+
+		}		
+	}
+
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}
