@@ -11,7 +11,7 @@ public class princess_selection : MonoBehaviour {
 	IEnumerator Start () {	
 		// Forces a 3:2 camera aspect.
 		Camera.main.aspect=1.5f;
-		TeldetixAli.ShowAddBanner (TeldetixAli.TeldetixAdPostion.Bottom);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.Bottom);
 		// The waits put about 6 seconds between start and the moment princess1's button is
 		// enabled, so it cannot be tapped during the intro.
 		yield return new WaitForSeconds (1f);

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using tk2dRuntime.TileMap;
 using System.Collections.Generic;
 
 public class stiching3 : MonoBehaviour {

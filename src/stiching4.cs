@@ -45,7 +45,7 @@ public class stiching4 : MonoBehaviour {
 		// Fixed 3:2 aspect keeps the scene layout and tween targets in the same screen positions
 		// on any device.
 		Camera.main.aspect = 1.5f;
-		TeldetixAli.ShowAddBanner (TeldetixAli.TeldetixAdPostion.LEFTBOTTOM);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.LEFTBOTTOM);
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("welcome").GetComponent<Animator>().enabled = true;		
 		GameObject.Find("callout").GetComponent<AudioSource>().Play ();
