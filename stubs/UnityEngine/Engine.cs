@@ -49,7 +49,6 @@ namespace UnityEngine
 			pressed = null;
 			frame = 0;
 			clock = 0;
-			Time.time = 0;
 			SceneManager.Reset ();
 		}
 
@@ -58,7 +57,6 @@ namespace UnityEngine
 			frame++;
 			clock += seconds;
 			Time.deltaTime = seconds;
-			Time.time = (float)clock;
 			foreach (MonoBehaviour script in Live ())
 				if (!script.started && script.enabled) {
 					script.started = true;
