@@ -14,6 +14,7 @@ public abstract class Host : IDisposable {
 	static int placed;
 
 	protected Host () {
+		placed = 0;
 		Engine.Reset ();
 		PlayerPrefs.DeleteAll ();
 		Advertisement.SetReadyForTest ("rewardedVideo", null);
@@ -26,7 +27,8 @@ public abstract class Host : IDisposable {
 
 	protected static GameObject Make (string name, params Type[] components) {
 		GameObject go = new GameObject (name);
-		go.transform.position = new Vector3 (100 + 10 * (++placed % 5000), 100, 0);
+		go.transform.position = new Vector3 (20 + 10 * (placed % 100), 20 + 10 * (placed / 100), 0);
+		placed++;
 		foreach (Type type in components) go.AddComponent (type);
 		return go;
 	}
