@@ -67,7 +67,7 @@ public class ChoiceTests : Host {
 		int[] scenes = { 6, 5, 7, 4, 3 };
 		for (int i = 0; i < dresses.Length; i++) {
 			Engine.Reset ();
-			new GameObject ("Main Camera") { tag = "MainCamera" }.AddComponent<Camera> ();
+			MainCamera ();
 			Make ("welcome", typeof (Animator));
 			Make (typeof (AudioSource), "callout", "click1");
 			Make (typeof (ParticleSystem), "hit1", "hit2", "hit3", "hit4", "hit5");

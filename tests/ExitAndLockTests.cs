@@ -107,7 +107,7 @@ public class ExitAndLockTests : Host {
 		Assert.Equal (1f, item.GetComponent<SpriteRenderer> ().color.a);
 
 		Engine.Reset ();
-		new GameObject ("Main Camera") { tag = "MainCamera" }.AddComponent<Camera> ();
+		MainCamera ();
 		item = LockedItem (lockIcon, videoSprite);
 		Engine.Frame ();
 		Assert.Null (item.GetComponent<ElneRex_Rewaded_vieo_tk2d_final> ());

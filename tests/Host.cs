@@ -18,6 +18,10 @@ public abstract class Host : IDisposable {
 		Engine.Reset ();
 		PlayerPrefs.DeleteAll ();
 		Advertisement.SetReadyForTest ("rewardedVideo", null);
+		MainCamera ();
+	}
+
+	protected static void MainCamera () {
 		new GameObject ("Main Camera") { tag = "MainCamera" }.AddComponent<Camera> ();
 	}
 

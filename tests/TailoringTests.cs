@@ -99,6 +99,16 @@ public class TailoringTests : Host {
 		Assert.Equal (8, LoadingScene.SceneNumber);
 	}
 
+	// A sweep one target short leaves the step's button locked; the last target unlocks it.
+	static void OneShortThenDone (GameObject machine, GameObject[] targets, string button) {
+		Sweep (machine, targets.Take (targets.Length - 1).ToArray ());
+		Run (1.6f);
+		Assert.False (Get<tk2dButton> (button).enabled);
+		Sweep (machine, targets.Last ());
+		Run (1.6f);
+		Assert.True (Get<tk2dButton> (button).enabled);
+	}
+
 	[Theory]
 	[InlineData (typeof (stiching1), typeof (cutting), typeof (cutting1), 133, 89)]
 	[InlineData (typeof (stiching2), typeof (cutting2), typeof (cutting22), 144, 114)]
@@ -108,19 +118,8 @@ public class TailoringTests : Host {
 	public void EachSceneEndsItsStepsAtItsOwnCounts (Type stiching, Type cutting, Type stitching, int dotCount, int crossCount) {
 		Build (stiching, cutting, stitching, dotCount, crossCount);
 		Run (2.1f);
-		Sweep (chalker, dots.Take (dotCount - 1).ToArray ());
-		Run (1.6f);
-		Assert.False (Get<tk2dButton> ("cut_button").enabled);
-		Sweep (chalker, dots.Last ());
-		Run (1.6f);
-		Assert.True (Get<tk2dButton> ("cut_button").enabled);
-
-		Sweep (cutter, dots.Take (dotCount - 1).ToArray ());
-		Run (1.6f);
-		Assert.False (Get<tk2dButton> ("stich_button").enabled);
-		Sweep (cutter, dots.Last ());
-		Run (1.6f);
-		Assert.True (Get<tk2dButton> ("stich_button").enabled);
+		OneShortThenDone (chalker, dots, "cut_button");
+		OneShortThenDone (cutter, dots, "stich_button");
 
 		float start = GameObject.Find ("nextbutton").transform.localPosition.y;
 		Sweep (stitcher, crosses.Take (crossCount - 1).ToArray ());
