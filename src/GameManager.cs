@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds what the scenes share: the position a drag tool was grabbed at and the step counters. It is
-/// made on first use and kept for the whole run.
+/// Holds what a scene's scripts share: the position a drag tool was grabbed at and the step counters. It is
+/// made on first use and belongs to the scene that made it, as a scene object would.
 /// </summary>
 public class GameManager : MonoBehaviour {
 	static GameManager instance;
@@ -15,7 +15,6 @@ public class GameManager : MonoBehaviour {
 		get {
 			if (!instance) {
 				instance = new GameObject ("GameManager").AddComponent<GameManager> ();
-				DontDestroyOnLoad (instance.gameObject);
 			}
 			return instance;
 		}

@@ -130,6 +130,20 @@ public class TailoringTests : Host {
 		Near (-2.4f, GameObject.Find ("nextbutton").transform.localPosition.y);
 	}
 
+	// The counters belong to the scene: a second visit, after a scene load, counts its steps anew.
+	[Fact]
+	public void ASecondVisitCountsItsStepsAnew () {
+		for (int visit = 1; visit <= 2; visit++) {
+			Build (typeof (stiching2), typeof (cutting2), typeof (cutting22), 144, 114);
+			Run (2.1f);
+			OneShortThenDone (chalker, dots, "cut_button");
+			OneShortThenDone (cutter, dots, "stich_button");
+			SceneManager.LoadScene ("stiching2");
+			Engine.Frame ();
+			MainCamera ();
+		}
+	}
+
 	[Fact]
 	public void NextGoesToTheSecondSpaUnlessThePrincessWasOne () {
 		Build (typeof (stiching3), typeof (cutting3), typeof (cutting33), 1, 1);
