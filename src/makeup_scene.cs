@@ -72,7 +72,7 @@ public class makeup_scene : MonoBehaviour {
 		GameObject.Find ("bbrush").GetComponent<BoxCollider>().enabled=true;
 		iTween.MoveTo (GameObject.Find ("bbrush"), iTween.Hash ("x", 2.33f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1f, "islocal", true));
 		value = item;
-			for (int a=1; a<6; a++) {
+			for (int a=1; a<=6; a++) {
 				arrofrightblush[a].SetActive(false);
 				arrofleftblush[a].SetActive(false);
 			arrofcheekbrush[a].SetActive(false);

@@ -99,6 +99,15 @@ public class MakeupTests : Host {
 	}
 
 	[Fact]
+	public void AnotherBlushHidesTheLastOne () {
+		Build (typeof (main_makeup));
+		scene.SendMessage ("cheeks_fun", 6);
+		scene.SendMessage ("cheeks_fun", 2);
+		foreach (GameObject[] set in new[] { choices.arrofleftblush, choices.arrofrightblush, choices.arrofcheekbrush })
+			Assert.Equal (new[] { 2 }, Enumerable.Range (1, 6).Where (i => set[i].activeSelf));
+	}
+
+	[Fact]
 	public void TheSecondMakeupSceneLeadsToTheSecondDressUp () {
 		Build (typeof (main_makeup1));
 		scene.SendMessage ("next1");
