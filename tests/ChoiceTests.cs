@@ -81,15 +81,21 @@ public class ChoiceTests : Host {
 		}
 	}
 
+	// dressup's banner is asked for right after another place, so the check sees its own call.
 	[Fact]
 	public void TheBannerHelperAsksForTheNamedPlace () {
 		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.TopCenter);
 		Assert.Equal (BannerPosition.TOP_CENTER, Advertisement.Banner.shownAt);
 		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.LEFTBOTTOM);
 		Assert.Equal (BannerPosition.BOTTOM_LEFT, Advertisement.Banner.shownAt);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.bottom_center);
+		Assert.Equal (BannerPosition.BOTTOM_CENTER, Advertisement.Banner.shownAt);
 		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.MiddleCenter);
 		Assert.Equal (BannerPosition.CENTER, Advertisement.Banner.shownAt);
-		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.bottom_center);
+		Make ("girl_face");
+		Make ("body");
+		Make ("dressup", typeof (dressup));
+		Engine.Frame ();
 		Assert.Equal (BannerPosition.BOTTOM_CENTER, Advertisement.Banner.shownAt);
 	}
 }
