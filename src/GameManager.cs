@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds what a scene's scripts share: the position a drag tool was grabbed at and the step counters. It is
-/// made on first use and belongs to the scene that made it, as a scene object would.
+/// Holds what a scene's scripts share: the position a drag tool was grabbed at and the step counters.
+/// It is made on first use and belongs to the scene that made it, as a scene object would.
 /// </summary>
 public class GameManager : MonoBehaviour {
 	static GameManager instance;
