@@ -279,9 +279,11 @@ public class stiching1 : MonoBehaviour {
 		// same total; only the chalking machine's own hits add to it. 133 is the number of chalk
 		// dots re-enabled below, so completion needs every dot touched once.
 		if (GameManager.Instance.white_dotcount >= 133) {
+			// The count goes back to zero, so no further trigger of any copy of this script reaches
+			// the completion block and repeats the particles, sound and unlock.
+			GameManager.Instance.white_dotcount = 0;
 			GameObject.Find ("chalking_machine").GetComponent<Animator> ().enabled = false;
-			// The machine's collider is turned off so no further trigger reaches the completion
-			// block and repeats the particles, sound and unlock.
+			// The machine's collider is turned off so it counts no more dots.
 			GameObject.Find ("chalking_machine").GetComponent<BoxCollider> ().enabled = false;
 			GameObject.Find ("markersound").GetComponent<AudioSource> ().Stop ();
 			GameObject.Find ("comp").GetComponent<ParticleSystem> ().Play ();

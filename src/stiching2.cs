@@ -374,7 +374,7 @@ public class stiching2 : MonoBehaviour {
 	 /// <summary>
 	 /// Unity runs this as a coroutine because it returns IEnumerator. The completion branch is
 	 /// checked on every trigger, not only for the chalking machine, so any object carrying this
-	 /// script can start it once the count reaches 144.
+	 /// script can start it when the count reaches 144; it sets the count back to zero.
 	 /// </summary>
 	 IEnumerator OnTriggerEnter(Collider col)
 	{
@@ -422,10 +422,12 @@ public class stiching2 : MonoBehaviour {
 		// to "chalk_dot (144)", so the dot count here and the loop bound must change together.
 		if(GameManager.Instance.white_dotcount>=144)
 		{
+			// Resetting the count stops further triggers from re-entering the completion branch
+			// and replaying the effects.
+			GameManager.Instance.white_dotcount=0;
 			GameObject.Find("chalking_machine").GetComponent<Animator>().enabled= false;
 
-			// Disabling the machine's collider stops further triggers from re-entering the
-			// completion branch and replaying the effects.
+			// Disabling the machine's collider stops it counting more dots.
 			GameObject.Find("chalking_machine").GetComponent<BoxCollider>().enabled=false;
 
 			GameObject.Find("markersound").GetComponent<AudioSource>().Stop();

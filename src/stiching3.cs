@@ -200,9 +200,10 @@ public class stiching3 : MonoBehaviour {
 		// The threshold 116 matches the loop below, which re-enables "chalk_dot (1)" to "chalk_dot
 		// (116)". If dots are added or removed in the scene, change both numbers together.
 		if (GameManager.Instance.white_dotcount >=116) {
+			// The count goes back to zero before the yield, so no later trigger can run this
+			// completion block a second time.
+			GameManager.Instance.white_dotcount = 0;
 			GameObject.Find ("chalking_machine").GetComponent<Animator> ().enabled = false;
-			// The machine's own collider is turned off before the yield, so no later trigger can
-			// run this completion block a second time while it waits.
 			GameObject.Find ("chalking_machine").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("markersound").GetComponent<AudioSource> ().Stop ();
 			GameObject.Find ("comp").GetComponent<ParticleSystem> ().Play ();

@@ -221,18 +221,18 @@ public class stiching4 : MonoBehaviour {
 				Debug.Log ("dot" + GameManager.Instance.white_dotcount);
 				col.gameObject.GetComponent<SpriteRenderer> ().enabled = true;
 				if (col.gameObject.GetComponent<SpriteRenderer> ().enabled == true) {
-					// The count lives on GameManager.Instance rather than this component, so it
-					// carries across scenes until Start resets it to zero.
+					// The count lives on GameManager.Instance rather than this component, so every
+					// copy of this script sees it until Start or the completion below resets it.
 					GameManager.Instance.white_dotcount++;
 					Debug.Log ("dot2nd" + GameManager.Instance.white_dotcount);
 				}
 			}
 		}
-		// Runs on every trigger entry, not only dot hits, so once the count reaches 111 any later
-		// contact repeats the completion steps and re-enables the cut button.
+		// Runs on every trigger entry, not only dot hits; the count goes back to zero here, so a
+		// later contact does not repeat the completion steps or re-enable the cut button.
 		if (GameManager.Instance.white_dotcount>=111)
 		{
-			
+			GameManager.Instance.white_dotcount = 0;
 			// Stops the marker animation and its collider first so no more dots are counted while
 			// the machine flies out to x -2.27, y 7.13.
 			GameObject.Find ("chalking_machine").GetComponent<Animator>().enabled=false;

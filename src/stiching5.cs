@@ -238,9 +238,10 @@ public class stiching5 : MonoBehaviour
 			}
 		}
 
-		// Checked on every trigger entry, not just dot hits, so once the count reaches 127 any
-		// later contact with the chalking machine re-runs this whole completion block.
+		// Checked on every trigger entry, not just dot hits; the count goes back to zero here, so
+		// a later contact does not re-run this whole completion block.
 		if (GameManager.Instance.white_dotcount >= 127) {
+			GameManager.Instance.white_dotcount = 0;
 			GameObject.Find ("chalking_machine").GetComponent<Animator> ().enabled = false;
 			GameObject.Find("chalking_machine").GetComponent<BoxCollider>().enabled=false;
 			GameObject.Find("markersound").GetComponent<AudioSource>().Stop();

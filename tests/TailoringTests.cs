@@ -8,8 +8,8 @@ public class TailoringTests : Host {
 	GameObject scene, chalker, cutter, stitcher;
 	GameObject[] dots, crosses;
 
-	// A tailoring scene as it stands: the scene script on its own object and on the chalking machine,
-	// the cutting script on the cutting machine and the stitching one on the stitching machine.
+	// A tailoring scene as it stands: the scene script on its own object and on each machine, the
+	// cutting script on the cutting machine and the stitching one on the stitching machine.
 	void Build (Type stiching, Type cutting, Type stitching, int dotCount, int crossCount) {
 		Make (typeof (Animator), "welcome", "cutss", "cutter_blade");
 		foreach (string name in new[] { "chalk", "cut", "stich" })
@@ -34,8 +34,8 @@ public class TailoringTests : Host {
 		foreach (string name in new[] { "chalk", "cut", "stich" })
 			Button (name + "_button", scene, name + "_button_fun", false);
 		chalker = Make ("chalking_machine", typeof (BoxCollider), typeof (Animator), stiching);
-		cutter = Make ("cutting_machine", typeof (BoxCollider), typeof (Animator), cutting);
-		stitcher = Make ("stiching_machine", typeof (BoxCollider), typeof (Animator), stitching);
+		cutter = Make ("cutting_machine", typeof (BoxCollider), typeof (Animator), cutting, stiching);
+		stitcher = Make ("stiching_machine", typeof (BoxCollider), typeof (Animator), stitching, stiching);
 		scene.AddComponent (stiching);
 	}
 
@@ -120,6 +120,8 @@ public class TailoringTests : Host {
 		Run (2.1f);
 		OneShortThenDone (chalker, dots, "cut_button");
 		OneShortThenDone (cutter, dots, "stich_button");
+		// The chalk step is over: the other machines' touches don't bring its dots back.
+		Assert.All (dots, d => Assert.False (d.GetComponent<BoxCollider> ().enabled));
 
 		float start = GameObject.Find ("nextbutton").transform.localPosition.y;
 		Sweep (stitcher, crosses.Take (crossCount - 1).ToArray ());
