@@ -9,7 +9,7 @@ public class GameManager : MonoBehaviour {
 
 	public Vector3 is_old_position;
 	public int maskcount, pimplecount, bubblescount, bubblescount2, towelcount, caltalia, fentelor,
-		white_dotcount, soap_dropscount, cheekacount, eyelushcount;
+		white_dotcount, soap_dropscount, cheekacount, eyelushcount, lipcount;
 
 	public static GameManager Instance {
 		get {

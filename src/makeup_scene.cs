@@ -6,7 +6,6 @@ using UnityEngine.UI;
 /// where OnTriggerEnter paints whatever the brush touches. Behaviour depends on the object's name.
 /// </summary>
 public class makeup_scene : MonoBehaviour {
-	int lipcount;
 	public Sprite colorLip1;
 	public Sprite colorLip2;
 	public Sprite colorLip3;
@@ -121,16 +120,16 @@ public class makeup_scene : MonoBehaviour {
 			}
 		}
 		// Each lip brush recolours one dot and disables its collider, so every dot counts once
-		// toward lipcount.
+		// toward the lip count that all the brushes share.
 		if(transform.name == "lip1" && col.gameObject.transform.tag == "dotlip"){
 			col.gameObject.GetComponent<SpriteRenderer>().sprite= colorLip1;
 			col.gameObject.GetComponent<BoxCollider>().enabled=false;
-			lipcount ++;
+			GameManager.Instance.lipcount ++;
 			// After 160 dots, the whole lips sprite is swapped for the finished colour and drawn
 			// at sorting order 26. The counter resets and dots "lipdot (1)" to "lipdot (169)" are
 			// re-enabled so another colour can be painted.
-			if(lipcount == 160){
-				lipcount =0;
+			if(GameManager.Instance.lipcount == 160){
+				GameManager.Instance.lipcount =0;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sprite=ll1;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sortingOrder = 26;
 				for(int i = 1; i<170; i++){
@@ -142,9 +141,9 @@ public class makeup_scene : MonoBehaviour {
 		if(transform.name == "lip2" && col.gameObject.transform.tag == "dotlip"){
 			col.gameObject.GetComponent<SpriteRenderer>().sprite= colorLip2;
 			col.gameObject.GetComponent<BoxCollider>().enabled=false;
-			lipcount ++;
-			if(lipcount == 160){
-				lipcount =0;
+			GameManager.Instance.lipcount ++;
+			if(GameManager.Instance.lipcount == 160){
+				GameManager.Instance.lipcount =0;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sprite=ll2;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sortingOrder = 26;
 				for(int i = 1; i<170; i++){
@@ -156,9 +155,9 @@ public class makeup_scene : MonoBehaviour {
 		if(transform.name == "lip3" && col.gameObject.transform.tag == "dotlip"){
 			col.gameObject.GetComponent<SpriteRenderer>().sprite= colorLip3;
 			col.gameObject.GetComponent<BoxCollider>().enabled=false;
-			lipcount ++;
-			if(lipcount == 160){
-				lipcount =0;
+			GameManager.Instance.lipcount ++;
+			if(GameManager.Instance.lipcount == 160){
+				GameManager.Instance.lipcount =0;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sprite=ll3;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sortingOrder = 26;
 				for(int i = 1; i<170; i++){
@@ -170,9 +169,9 @@ public class makeup_scene : MonoBehaviour {
 		if(transform.name == "lip4" && col.gameObject.transform.tag == "dotlip"){
 			col.gameObject.GetComponent<SpriteRenderer>().sprite= colorLip4;
 			col.gameObject.GetComponent<BoxCollider>().enabled=false;
-			lipcount ++;
-			if(lipcount == 160){
-				lipcount =0;
+			GameManager.Instance.lipcount ++;
+			if(GameManager.Instance.lipcount == 160){
+				GameManager.Instance.lipcount =0;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sprite=ll4;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sortingOrder = 26;
 				for(int i = 1; i<170; i++){
@@ -184,9 +183,9 @@ public class makeup_scene : MonoBehaviour {
 		if(transform.name == "lip5" && col.gameObject.transform.tag == "dotlip"){
 			col.gameObject.GetComponent<SpriteRenderer>().sprite= colorLip5;
 			col.gameObject.GetComponent<BoxCollider>().enabled=false;
-			lipcount ++;
-			if(lipcount == 160){
-				lipcount =0;
+			GameManager.Instance.lipcount ++;
+			if(GameManager.Instance.lipcount == 160){
+				GameManager.Instance.lipcount =0;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sprite=ll5;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sortingOrder = 26;
 				for(int i = 1; i<170; i++){
@@ -198,9 +197,9 @@ public class makeup_scene : MonoBehaviour {
 		if(transform.name == "lip6" && col.gameObject.transform.tag == "dotlip"){
 			col.gameObject.GetComponent<SpriteRenderer>().sprite= colorLip6;
 			col.gameObject.GetComponent<BoxCollider>().enabled=false;
-			lipcount ++;
-			if(lipcount == 160){
-				lipcount =0;
+			GameManager.Instance.lipcount ++;
+			if(GameManager.Instance.lipcount == 160){
+				GameManager.Instance.lipcount =0;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sprite=ll6;
 				GameObject.Find("lips").GetComponent<SpriteRenderer>().sortingOrder = 26;
 				for(int i = 1; i<170; i++){

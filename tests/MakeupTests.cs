@@ -107,6 +107,19 @@ public class MakeupTests : Host {
 			Assert.Equal (new[] { 2 }, Enumerable.Range (1, 6).Where (i => set[i].activeSelf));
 	}
 
+	// The lips count every painted dot, whichever brush painted it; the last brush gives the colour.
+	[Fact]
+	public void AnotherLipBrushFinishesTheLips () {
+		Build (typeof (main_makeup));
+		GameObject lip1 = GameObject.Find ("lip1"), lip2 = GameObject.Find ("lip2");
+		lip2.GetComponent<makeup_scene> ().ll2 = new Sprite ();
+		GameObject[] dots = Enumerable.Range (1, 169).Select (i => Patch ("lipdot (" + i + ")", "dotlip")).ToArray ();
+		foreach (GameObject dot in dots.Take (50)) Touch (lip1, dot, 1);
+		foreach (GameObject dot in dots.Skip (50).Take (110)) Touch (lip2, dot, 1);
+		Assert.Same (lip2.GetComponent<makeup_scene> ().ll2, Get<SpriteRenderer> ("lips").sprite);
+		Assert.All (dots, d => Assert.True (d.GetComponent<BoxCollider> ().enabled));
+	}
+
 	[Fact]
 	public void TheSecondMakeupSceneLeadsToTheSecondDressUp () {
 		Build (typeof (main_makeup1));
