@@ -8,8 +8,8 @@ public class GameManager : MonoBehaviour {
 	static GameManager instance;
 
 	public Vector3 is_old_position;
-	public int maskcount, pimplecount, bubblescount, bubblescount2, towelcount, caltalia, fentelor,
-		white_dotcount, soap_dropscount, cheekacount, eyelushcount, lipcount;
+	public int maskcount, pimplecount, bubblescount, bubblescount2, towelcount, cutcount,
+		crosscount, white_dotcount, soap_dropscount, cheekacount, eyelushcount, lipcount;
 
 	public static GameManager Instance {
 		get {

@@ -10,17 +10,17 @@ public class cutting1 : MonoBehaviour {
 			print ("chal rha hai");
 			if (col.gameObject.transform.tag == "cross") {
 				col.gameObject.GetComponent<BoxCollider> ().enabled= false;
-				print ("dot" +GameManager.Instance.fentelor);
+				print ("dot" +GameManager.Instance.crosscount);
 				// The renderer was just enabled, so the check below always passes and each cross
 				// adds one.
 				col.gameObject.GetComponent<SpriteRenderer> ().enabled= true;
 				if (col.gameObject.GetComponent<SpriteRenderer> ().enabled == true) {
-					GameManager.Instance.fentelor += 1;
-					print ("cross" +GameManager.Instance.fentelor);
+					GameManager.Instance.crosscount += 1;
+					print ("cross" +GameManager.Instance.crosscount);
 				}
 			}
 		}
-		if (GameManager.Instance.fentelor >= 89) {
+		if (GameManager.Instance.crosscount >= 89) {
 			GameObject.Find ("stiching_machine").GetComponent<Animator> ().enabled= false;
 			GameObject.Find ("stiching_machine").GetComponent<BoxCollider> ().enabled= false;
 			GameObject.Find ("stichsound").GetComponent<AudioSource> ().Stop();

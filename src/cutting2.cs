@@ -10,15 +10,15 @@ public class cutting2 : MonoBehaviour {
 			print ("chal rha hai");
 			if (col.gameObject.transform.tag == "white_dot") {
 				col.gameObject.GetComponent<BoxCollider> ().enabled= false;
-				print ("caltalia" +GameManager.Instance.caltalia);
+				print ("caltalia" +GameManager.Instance.cutcount);
 				col.gameObject.GetComponent<SpriteRenderer> ().enabled= false;
 				if (col.gameObject.GetComponent<SpriteRenderer> ().enabled == false) {
-					GameManager.Instance.caltalia += 1;
-					print ("caltalia" +GameManager.Instance.caltalia);
+					GameManager.Instance.cutcount += 1;
+					print ("caltalia" +GameManager.Instance.cutcount);
 				}
 			}
 		}
-		if (GameManager.Instance.caltalia >= 144) {
+		if (GameManager.Instance.cutcount >= 144) {
 			GameObject.Find ("cutting_machine").GetComponent<Animator> ().enabled= false;
 			GameObject.Find ("cutting_machine").GetComponent<BoxCollider> ().enabled= false;
 			GameObject.Find ("cuttingsound").GetComponent<AudioSource> ().Stop();

@@ -10,17 +10,17 @@ public class cutting22 : MonoBehaviour {
 			print ("chal rha hai");
 			if (col.gameObject.transform.tag == "cross") {
 				col.gameObject.GetComponent<BoxCollider> ().enabled= false;
-				print ("dot" +GameManager.Instance.fentelor);
+				print ("dot" +GameManager.Instance.crosscount);
 				// Because the renderer has just been enabled, the check below always adds one per
 				// cross.
 				col.gameObject.GetComponent<SpriteRenderer> ().enabled= true;
 				if (col.gameObject.GetComponent<SpriteRenderer> ().enabled == true) {
-					GameManager.Instance.fentelor += 1;
-					print ("cross" +GameManager.Instance.fentelor);
+					GameManager.Instance.crosscount += 1;
+					print ("cross" +GameManager.Instance.crosscount);
 				}
 			}
 		}
-		if (GameManager.Instance.fentelor >= 114) {
+		if (GameManager.Instance.crosscount >= 114) {
 			GameObject.Find ("stiching_machine").GetComponent<Animator> ().enabled= false;
 			GameObject.Find ("stiching_machine").GetComponent<BoxCollider> ().enabled= false;
 			GameObject.Find ("stichsound").GetComponent<AudioSource> ().Stop();

@@ -10,17 +10,17 @@ public class cutting33 : MonoBehaviour {
 			print ("chal rha hai");
 			if (col.gameObject.transform.tag == "cross") {
 				col.gameObject.GetComponent<BoxCollider> ().enabled= false;
-				print ("dot" +GameManager.Instance.fentelor);
+				print ("dot" +GameManager.Instance.crosscount);
 				// The check below always passes because the renderer has just been enabled, so each
 				// cross counts once.
 				col.gameObject.GetComponent<SpriteRenderer> ().enabled= true;
 				if (col.gameObject.GetComponent<SpriteRenderer> ().enabled == true) {
-					GameManager.Instance.fentelor += 1;
-					print ("cross" +GameManager.Instance.fentelor);
+					GameManager.Instance.crosscount += 1;
+					print ("cross" +GameManager.Instance.crosscount);
 				}
 			}
 		}
-		if (GameManager.Instance.fentelor >= 90) {
+		if (GameManager.Instance.crosscount >= 90) {
 			GameObject.Find ("stiching_machine").GetComponent<Animator> ().enabled= false;
 			GameObject.Find ("stiching_machine").GetComponent<BoxCollider> ().enabled= false;
 			GameObject.Find ("stichsound").GetComponent<AudioSource> ().Stop();

@@ -22,19 +22,19 @@ public class cutting4 : MonoBehaviour {
 			if(col.gameObject.transform.tag == "white_dot"){
 				// Disabling the collider first means a dot can add to the count at most once.
 				col.gameObject.GetComponent<BoxCollider>().enabled = false;
-				Debug.Log("caltalia" + GameManager.Instance.caltalia);
+				Debug.Log("caltalia" + GameManager.Instance.cutcount);
 				col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
 
 				if( col.gameObject.GetComponent<SpriteRenderer>().enabled == false){
-				GameManager.Instance.caltalia += 1;
-				Debug.Log("caltalia" + GameManager.Instance.caltalia);
+				GameManager.Instance.cutcount += 1;
+				Debug.Log("caltalia" + GameManager.Instance.cutcount);
 				}				
 			}							
 		}		
 
 		// Checked on every trigger, not just dot hits, so any later contact after 111 reruns the
 		// finish sequence.
-		if(GameManager.Instance.caltalia >= 111){		
+		if(GameManager.Instance.cutcount >= 111){		
 
 		GameObject.Find("cutting_machine").GetComponent<Animator>().enabled = false;
 		GameObject.Find("cutting_machine").GetComponent<BoxCollider>().enabled = false;

@@ -16,14 +16,14 @@ public class cutting44 : MonoBehaviour {
 		if(gameObject.transform.name == "stiching_machine"){
 			Debug.Log("chal rha hai"); 
 			if(col.gameObject.transform.tag == "cross"){
-				// The cross collider is turned off so each cross adds to fentelor only once.
+				// The cross collider is turned off so each cross adds to the cross count only once.
 				col.gameObject.GetComponent<BoxCollider>().enabled = false;
-				Debug.Log("dot" + GameManager.Instance.fentelor);
+				Debug.Log("dot" + GameManager.Instance.crosscount);
 				col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
 
 				if( col.gameObject.GetComponent<SpriteRenderer>().enabled == true){
-				GameManager.Instance.fentelor += 1;
-				Debug.Log("cross" + GameManager.Instance.fentelor);
+				GameManager.Instance.crosscount += 1;
+				Debug.Log("cross" + GameManager.Instance.crosscount);
 				}				
 			}							
 		}
@@ -31,7 +31,7 @@ public class cutting44 : MonoBehaviour {
 
 
 		// 86 matches the "red (1)".."red (86)" colliders that cutting4 enables.
-		if(GameManager.Instance.fentelor >= 86){		
+		if(GameManager.Instance.crosscount >= 86){		
 
 		GameObject.Find("stiching_machine").GetComponent<Animator>().enabled = false;
 		GameObject.Find("stiching_machine").GetComponent<BoxCollider>().enabled = false;

@@ -21,18 +21,18 @@ public class cutting5 : MonoBehaviour {
 				// The collider is turned off first so a dot counts once even if the machine passes
 				// over it again.
 				col.gameObject.GetComponent<BoxCollider>().enabled = false;
-				Debug.Log("caltalia" + GameManager.Instance.caltalia);
+				Debug.Log("caltalia" + GameManager.Instance.cutcount);
 				col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
 
 				if( col.gameObject.GetComponent<SpriteRenderer>().enabled == false){
-				GameManager.Instance.caltalia += 1;
-				Debug.Log("caltalia" + GameManager.Instance.caltalia);
+				GameManager.Instance.cutcount += 1;
+				Debug.Log("caltalia" + GameManager.Instance.cutcount);
 				}				
 			}							
 		}		
 
 		// Runs for any trigger once the threshold is met, so the finish steps can repeat.
-		if(GameManager.Instance.caltalia >= 127){		
+		if(GameManager.Instance.cutcount >= 127){		
 
 		GameObject.Find("cutting_machine").GetComponent<Animator>().enabled = false;
 		GameObject.Find("cutting_machine").GetComponent<BoxCollider>().enabled = false;

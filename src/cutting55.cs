@@ -17,12 +17,12 @@ public class cutting55 : MonoBehaviour {
 			if(col.gameObject.transform.tag == "cross"){
 				// Turning off the collider stops the same cross from being counted twice.
 				col.gameObject.GetComponent<BoxCollider>().enabled = false;
-				Debug.Log("dot" + GameManager.Instance.fentelor);
+				Debug.Log("dot" + GameManager.Instance.crosscount);
 				col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
 
 				if( col.gameObject.GetComponent<SpriteRenderer>().enabled == true){
-				GameManager.Instance.fentelor += 1;
-				Debug.Log("cross" + GameManager.Instance.fentelor);
+				GameManager.Instance.crosscount += 1;
+				Debug.Log("cross" + GameManager.Instance.crosscount);
 				}				
 			}							
 		}
@@ -30,7 +30,7 @@ public class cutting55 : MonoBehaviour {
 
 
 		// 114 equals the number of red targets that cutting5 enables.
-		if(GameManager.Instance.fentelor >= 114){		
+		if(GameManager.Instance.crosscount >= 114){		
 
 		GameObject.Find("stiching_machine").GetComponent<Animator>().enabled = false;
 		GameObject.Find("stiching_machine").GetComponent<BoxCollider>().enabled = false;
