@@ -50,7 +50,7 @@ public class stiching2 : MonoBehaviour {
 
 		// This forces a 3:2 camera aspect, whatever the screen shape, so the fixed local positions
 		// used by the tweens stay in place.
-		Camera.main.GetComponent<Camera>().aspect = 1.5f;
+		Camera.main.aspect = 1.5f;
 
 		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.Top);
 
@@ -380,7 +380,7 @@ public class stiching2 : MonoBehaviour {
 	{
 
 
-	if(transform.gameObject.transform.name=="chalking_machine")
+	if(gameObject.transform.name=="chalking_machine")
 
 		{
 

@@ -23,7 +23,7 @@ public class stiching3 : MonoBehaviour {
 		yield return new WaitForSeconds(1f);
 		// The grid slides to x 4.12 to offer the colour choice. Each colour handler later moves it
 		// on to x 7.
-		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x",+4.12f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x", 4.12f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1f, "islocal", true));
 		// The dot count lives on the shared GameManager, so it is reset here. Otherwise a count
 		// carried over from an earlier visit could meet the 116 threshold too early.
 		GameManager.Instance.white_dotcount = 0;
@@ -54,7 +54,7 @@ public class stiching3 : MonoBehaviour {
 		sblue.SetActive (true);
 		GameObject.Find ("chalk_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("chalk_button").GetComponent<Animator> ().enabled = true;
-		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x",+7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x", 7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
 		GameObject.Find ("p1").GetComponent<SpriteRenderer> ().sprite = cut1;
 		GameObject.Find ("p2").GetComponent<SpriteRenderer> ().sprite = cut11;
 		GameObject.Find ("p3").GetComponent<SpriteRenderer> ().sprite = cut111;
@@ -66,7 +66,7 @@ public class stiching3 : MonoBehaviour {
 		spink.SetActive (true);
 		GameObject.Find ("chalk_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("chalk_button").GetComponent<Animator> ().enabled = true;
-		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x",+7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x", 7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
 		GameObject.Find ("p1").GetComponent<SpriteRenderer> ().sprite = cut2;
 		GameObject.Find ("p2").GetComponent<SpriteRenderer> ().sprite = cut22;
 		GameObject.Find ("p3").GetComponent<SpriteRenderer> ().sprite = cut222;
@@ -80,7 +80,7 @@ public class stiching3 : MonoBehaviour {
 		spurple.SetActive (true);
 		GameObject.Find ("chalk_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("chalk_button").GetComponent<Animator> ().enabled = true;
-		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x",+7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x", 7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
 		GameObject.Find ("p1").GetComponent<SpriteRenderer> ().sprite = cut3;
 		GameObject.Find ("p2").GetComponent<SpriteRenderer> ().sprite = cut33;
 		GameObject.Find ("p3").GetComponent<SpriteRenderer> ().sprite = cut333;
@@ -98,7 +98,7 @@ public class stiching3 : MonoBehaviour {
 		sred.SetActive (true);
 		GameObject.Find ("chalk_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("chalk_button").GetComponent<Animator> ().enabled = true;
-		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x",+7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x", 7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
 	
 		GameObject.Find ("nalki").GetComponent<SpriteRenderer> ().sprite = nred;
 		GameObject.Find ("thread").GetComponent<SpriteRenderer> ().sprite = tred;
@@ -108,7 +108,7 @@ public class stiching3 : MonoBehaviour {
 		syellow.SetActive (true);
 		GameObject.Find ("chalk_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("chalk_button").GetComponent<Animator> ().enabled = true;
-		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x",+7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("grid"), iTween.Hash ("x", 7f, "easetype", iTween.EaseType.easeInOutBounce, "time", .5f, "islocal", true));
 		GameObject.Find ("p1").GetComponent<SpriteRenderer> ().sprite = cut4;
 		GameObject.Find ("p2").GetComponent<SpriteRenderer> ().sprite = cut44;
 		GameObject.Find ("p3").GetComponent<SpriteRenderer> ().sprite = cut444;
@@ -134,7 +134,7 @@ public class stiching3 : MonoBehaviour {
 		// A near-instant rotate to z 0 resets any tilt left by the button's idle animation once
 		// that animator is stopped.
 		iTween.RotateTo (GameObject.Find ("chalk_button"), iTween.Hash ("z", 0f, "easetype", iTween.EaseType.linear, "time", .01f, "islocal", true));
-		iTween.MoveTo (GameObject.Find ("chalking_machine"), iTween.Hash ("x", -.63f, "y", +3.13f, "easetype", iTween.EaseType.linear, "time", 1f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("chalking_machine"), iTween.Hash ("x", -.63f, "y", 3.13f, "easetype", iTween.EaseType.linear, "time", 1f, "islocal", true));
 		yield return new WaitForSeconds (2f);
 		GameObject.Find ("markersound").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("chalking_machine").GetComponent<Animator> ().enabled = true;
@@ -150,7 +150,7 @@ public class stiching3 : MonoBehaviour {
 		GameObject.Find ("cut_button_border").GetComponent<Animator> ().enabled = false;
 		GameObject.Find ("cut_button_border").GetComponent<SpriteRenderer> ().enabled = true;
 		iTween.RotateTo (GameObject.Find ("cut_button"), iTween.Hash ("z", 0f, "easetype", iTween.EaseType.linear, "time", .01f, "islocal", true));
-		iTween.MoveTo (GameObject.Find ("cutting_machine"), iTween.Hash ("x", -.63f, "y", +1.48f, "easetype", iTween.EaseType.linear, "time", 1f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("cutting_machine"), iTween.Hash ("x", -.63f, "y", 1.48f, "easetype", iTween.EaseType.linear, "time", 1f, "islocal", true));
 		yield return new WaitForSeconds (2f);
 		GameObject.Find ("cuttingsound").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("cutting_machine").GetComponent<Animator> ().enabled = true;
@@ -167,7 +167,7 @@ public class stiching3 : MonoBehaviour {
 		GameObject.Find ("stich_button_border").GetComponent<Animator> ().enabled = false;
 		GameObject.Find ("stich_button_border").GetComponent<SpriteRenderer> ().enabled = true;
 		iTween.RotateTo (GameObject.Find ("stich_button"), iTween.Hash ("z", 0f, "easetype", iTween.EaseType.linear, "time", .01f, "islocal", true));
-		iTween.MoveTo (GameObject.Find ("stiching_machine"), iTween.Hash ("x", -.63f, "y", +1.48f, "easetype", iTween.EaseType.linear, "time", 1f, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("stiching_machine"), iTween.Hash ("x", -.63f, "y", 1.48f, "easetype", iTween.EaseType.linear, "time", 1f, "islocal", true));
 		yield return new WaitForSeconds (2f);
 		GameObject.Find ("stichsound").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("stiching_machine").GetComponent<Animator> ().enabled = true;
@@ -208,7 +208,7 @@ public class stiching3 : MonoBehaviour {
 			GameObject.Find ("markersound").GetComponent<AudioSource> ().Stop ();
 			GameObject.Find ("comp").GetComponent<ParticleSystem> ().Play ();
 			GameObject.Find ("stars").GetComponent<AudioSource> ().Play ();
-			iTween.MoveTo (GameObject.Find ("chalking_machine"), iTween.Hash ("x", -2.27f, "y", +7.13f, "easetype", iTween.EaseType.linear, "time", 1f, "islocal", true));
+			iTween.MoveTo (GameObject.Find ("chalking_machine"), iTween.Hash ("x", -2.27f, "y", 7.13f, "easetype", iTween.EaseType.linear, "time", 1f, "islocal", true));
 			yield return new WaitForSeconds (1.5f);
 			// Every chalk dot's collider is turned back on after the chalking step is done.
 			// GameObject.Find returns null for any missing name, and the call after it would then

@@ -53,7 +53,7 @@ public class stiching4 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find ("grid"), iTween.Hash ("x", 4.12f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1f, "islocal", true));
 		// Reset happens after the two one-second waits, so dots counted during the first two
 		// seconds of the scene are wiped.
-		GameManager.Instance.white_dotcount = (0);
+		GameManager.Instance.white_dotcount = 0;
 	}
 	   
 	void next1()
@@ -61,7 +61,7 @@ public class stiching4 : MonoBehaviour {
 		GameObject.Find("click1").GetComponent<AudioSource>().Play ();
 		// A stored value of 1 for "caltalia" sends the loader to scene 8, any other value
 		// including an unset key (GetInt returns 0) sends it to 9.
-		if (PlayerPrefs.GetInt("caltalia")==(1)){
+		if (PlayerPrefs.GetInt("caltalia")==1){
 			// SceneNumber must be set before loading "LoadingScene", which reads it to pick the
 			// real target.
 			LoadingScene.SceneNumber = 8;
